@@ -1,0 +1,72 @@
+using System.Data.OleDb;
+using System.Data;
+
+namespace data
+{
+    public class database
+    {
+        public void executesql(string sqlstring)
+        {
+            OleDbConnection conn = new OleDbConnection(lj);
+            OleDbCommand cmd = new OleDbCommand(sqlstring, conn);
+            conn.Open();
+            cmd.ExecuteNonQuery();
+            conn.Close();
+            conn.Dispose();
+            cmd.Dispose();
+        }
+        public object pdsql(string sqlstring)//用于判断是否有记录
+        {
+            OleDbConnection conn = new OleDbConnection(lj);
+            OleDbCommand cmd = new OleDbCommand(sqlstring, conn);
+            conn.Open();
+            // Returns null when the query yields no rows.
+            object ss = cmd.ExecuteScalar();
+            conn.Close();
+            conn.Dispose();
+            cmd.Dispose();
+            return ss;            
+        }
+        public OleDbDataReader readsql(string sqlstring)
+        {
+            OleDbConnection conn = new OleDbConnection(lj);
+            OleDbCommand cmd = new OleDbCommand(sqlstring, conn);
+            conn.Open();
+            // CloseConnection ties the connection's life to the reader, so the caller must close
+            // or dispose the reader; until then the connection stays open.
+            OleDbDataReader rs = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            return rs;
+            
+        }
+        public DataSet adaptersql(string sqlstring)
+        {
+
+            OleDbConnection conn = new OleDbConnection(lj);
+            OleDbDataAdapter ad = new OleDbDataAdapter(sqlstring,conn);
+            DataSet rs = new DataSet();
+            // Fill opens the closed connection itself and closes it again, so no explicit Open is
+            // needed here.
+            ad.Fill(rs);
+            conn.Close();
+            conn.Dispose();
+            ad.Dispose();
+            return rs;
+        }
+        /// <summary>
+        /// The database path is fixed relative to the program's startup folder.
+        /// </summary>
+        public string lj = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.Windows.Forms.Application.StartupPath + "\\data\\jkbao.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;";
+        public string tj(string sql)
+        {
+            OleDbConnection conn = new OleDbConnection(lj.ToString());
+            OleDbCommand cmd = new OleDbCommand(sql, conn);
+            conn.Open();
+            // If the query returns no rows, ExecuteScalar gives null and ToString throws, so
+            // callers must send a query that always yields a value.
+            string id = cmd.ExecuteScalar().ToString();
+            conn.Close();
+            cmd.Dispose();
+            return id;
+        }
+    }
+}
