@@ -10,10 +10,16 @@ namespace data
             OleDbConnection conn = new OleDbConnection(lj);
             OleDbCommand cmd = new OleDbCommand(sqlstring, conn);
             conn.Open();
-            cmd.ExecuteNonQuery();
-            conn.Close();
-            conn.Dispose();
-            cmd.Dispose();
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+                conn.Dispose();
+                cmd.Dispose();
+            }
         }
         public object pdsql(string sqlstring)//用于判断是否有记录
         {
@@ -21,11 +27,17 @@ namespace data
             OleDbCommand cmd = new OleDbCommand(sqlstring, conn);
             conn.Open();
             // Returns null when the query yields no rows.
-            object ss = cmd.ExecuteScalar();
-            conn.Close();
-            conn.Dispose();
-            cmd.Dispose();
-            return ss;            
+            try
+            {
+                object ss = cmd.ExecuteScalar();
+                return ss;
+            }
+            finally
+            {
+                conn.Close();
+                conn.Dispose();
+                cmd.Dispose();
+            }
         }
         public OleDbDataReader readsql(string sqlstring)
         {
@@ -34,8 +46,16 @@ namespace data
             conn.Open();
             // CloseConnection ties the connection's life to the reader, so the caller must close
             // or dispose the reader; until then the connection stays open.
-            OleDbDataReader rs = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-            return rs;
+            try
+            {
+                OleDbDataReader rs = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                return rs;
+            }
+            catch
+            {
+                conn.Close();
+                throw;
+            }
             
         }
         public DataSet adaptersql(string sqlstring)
@@ -63,10 +83,17 @@ namespace data
             conn.Open();
             // If the query returns no rows, ExecuteScalar gives null and ToString throws, so
             // callers must send a query that always yields a value.
-            string id = cmd.ExecuteScalar().ToString();
-            conn.Close();
-            cmd.Dispose();
-            return id;
+            try
+            {
+                string id = cmd.ExecuteScalar().ToString();
+                return id;
+            }
+            finally
+            {
+                conn.Close();
+                conn.Dispose();
+                cmd.Dispose();
+            }
         }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for the Jet OLE DB provider, which Mono lacks: it hands each call to SQLite.
-// The Data Source file is an SQLite database for the Access one, without its password.
+// Stand-in for the Jet OLE DB provider, which Mono lacks: it hands each call to SQLite,
+// on the Data Source file, without its password.
 using System.IO;
 using Mono.Data.Sqlite;
 
@@ -21,7 +21,7 @@ namespace System.Data.OleDb
     {
         SqliteCommand cmd;
         public OleDbCommand(string sql, OleDbConnection conn) { cmd = new SqliteCommand(sql, conn.sqlite); }
-        public int ExecuteNonQuery() { return cmd.ExecuteNonQuery(); }
+        public void ExecuteNonQuery() { cmd.ExecuteNonQuery(); }
         public object ExecuteScalar() { return cmd.ExecuteScalar(); }
         public OleDbDataReader ExecuteReader(CommandBehavior behavior) { return new OleDbDataReader(cmd.ExecuteReader(behavior)); }
         public void Dispose() { cmd.Dispose(); }
@@ -38,7 +38,7 @@ namespace System.Data.OleDb
     {
         SqliteDataAdapter ad;
         public OleDbDataAdapter(string sql, OleDbConnection conn) { ad = new SqliteDataAdapter(sql, conn.sqlite); }
-        public int Fill(DataSet ds) { return ad.Fill(ds); }
+        public void Fill(DataSet ds) { ad.Fill(ds); }
         public void Dispose() { ad.Dispose(); }
     }
 }
