@@ -78,7 +78,7 @@ namespace data
         public string lj = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.Windows.Forms.Application.StartupPath + "\\data\\jkbao.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;";
         public string tj(string sql)
         {
-            OleDbConnection conn = new OleDbConnection(lj.ToString());
+            OleDbConnection conn = new OleDbConnection(lj);
             OleDbCommand cmd = new OleDbCommand(sql, conn);
             conn.Open();
             // If the query returns no rows, ExecuteScalar gives null and ToString throws, so
