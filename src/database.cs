@@ -29,8 +29,7 @@ namespace data
             // Returns null when the query yields no rows.
             try
             {
-                object ss = cmd.ExecuteScalar();
-                return ss;
+                return cmd.ExecuteScalar();
             }
             finally
             {
@@ -85,8 +84,7 @@ namespace data
             // callers must send a query that always yields a value.
             try
             {
-                string id = cmd.ExecuteScalar().ToString();
-                return id;
+                return cmd.ExecuteScalar().ToString();
             }
             finally
             {
